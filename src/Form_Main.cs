@@ -13,6 +13,9 @@ namespace dorsaTor {
             registry_checker.Check_config_version();
             registry_checker.Update_App_version(app_version_num);
             ClassSysTools systools_check = new ClassSysTools();
+            // Under Mono a window whose handle is made while disabled never takes the keyboard,
+            // so the handle is made before the license check can disable this form.
+            CreateHandle();
             // A failed check disables this form and shows the license form owned by it; nothing in
             // this class re-enables it.
             if (systools_check.license_check() == false) {
