@@ -10,6 +10,7 @@ namespace dorsaTor {
         private Label label_version;
         private Label label_link;
         private Button button_close;
+        private Button button_update;
 
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null))
@@ -22,6 +23,7 @@ namespace dorsaTor {
             this.label_version = new System.Windows.Forms.Label();
             this.label_link = new System.Windows.Forms.Label();
             this.button_close = new System.Windows.Forms.Button();
+            this.button_update = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label_name
@@ -56,6 +58,16 @@ namespace dorsaTor {
             this.button_close.UseVisualStyleBackColor = true;
             this.button_close.Click += new System.EventHandler(this.button_close_Click);
             // 
+            // button_update
+            // 
+            this.button_update.Location = new System.Drawing.Point(12, 90);
+            this.button_update.Name = "button_update";
+            this.button_update.Size = new System.Drawing.Size(120, 23);
+            this.button_update.TabIndex = 4;
+            this.button_update.Text = "Check for updates";
+            this.button_update.UseVisualStyleBackColor = true;
+            this.button_update.Click += new System.EventHandler(this.button_update_Click);
+            // 
             // FormAbout
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -65,6 +77,7 @@ namespace dorsaTor {
             this.Controls.Add(this.label_version);
             this.Controls.Add(this.label_link);
             this.Controls.Add(this.button_close);
+            this.Controls.Add(this.button_update);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -14,6 +14,21 @@ namespace dorsaTor {
         }
 
         /// <summary>
+        /// An empty answer means no newer version, or a failed request whose error
+        /// check_for_updates has already shown.
+        /// </summary>
+        private void button_update_Click(object sender, EventArgs e) {
+            ClassSysTools systools_object = new ClassSysTools();
+            string answer = systools_object.check_for_updates();
+            if (answer.Length > 0) {
+                MessageBox.Show("A newer version is available: " + answer + "\nDownload it from " + Form_Main.app_http_dl_link, "Check for updates");
+            }
+            else {
+                MessageBox.Show("No newer version was found.", "Check for updates");
+            }
+        }
+
+        /// <summary>
         /// Form_Main disabled itself before showing this form; however it closes, the owner is
         /// enabled again.
         /// </summary>
