@@ -191,7 +191,7 @@ namespace dorsaTor {
                     ip_textBox_hexip.Text += " - ";
                 }
                 ip_textBox_hexip.Text += Convert.ToString(Convert.ToInt16(ours_binary_ip.Substring(c, 8), 2), 16).ToUpper();
-                ip_textBox_hexip2.Text += Convert.ToString(Convert.ToInt16(ours_binary_ip.Substring(c, 8), 2), 16).ToUpper();
+                ip_textBox_hexip2.Text += Convert.ToString(Convert.ToInt16(ours_binary_ip.Substring(c, 8), 2), 16).PadLeft(2, '0').ToUpper();
             }
             //decimal ip (serial) output
             ip_textBox_decip.Text = Convert.ToString(Convert.ToInt64(ours_binary_ip, 2));
