@@ -145,7 +145,7 @@ namespace dorsaTor
 				{
 					hexby = hexby + input[i];
 				}
-				if(hexby.Length == 2 || i==input.Length-1)
+				if(hexby.Length == 2 || i==input.Length-1 || input[i] == ' ')
 				{
 					if(hexby.Length >0)
 					{
@@ -277,7 +277,7 @@ namespace dorsaTor
 				toconvert = this.extend_bin(appendix,8);
 			}
 			// An all-zero trailing byte is not written.
-			if(toconvert != "00000000")
+			if(appendix.Length > 0 && toconvert != "00000000")
 			{
 				hexstring = hexstring + toconvert;
 			}
