@@ -38,6 +38,14 @@ namespace dorsaTor {
             this.ip_textBox_subnets.ContextMenuStrip = contextmenu_class.contextMenu_textBox;
             this.ip_textBox_subnetted.ContextMenuStrip = contextmenu_class.contextMenu_textBox;
             this.ip_textBox_subran.ContextMenuStrip = contextmenu_class.contextMenu_textBox;
+            // Mono gives each TextBox a ContextMenu of its own, which a right click shows instead.
+            foreach (Control group in Controls) {
+                foreach (Control box in group.Controls) {
+                    if (box.ContextMenuStrip != null) {
+                        box.ContextMenu = null;
+                    }
+                }
+            }
             //nominal values
             ip_comboBox_subnetmask.SelectedIndex = 7;
             ip_comboBox_maskbits.SelectedIndex = 7;

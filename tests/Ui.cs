@@ -12,7 +12,8 @@ namespace dorsaTor.Tests
 {
     /// <summary>
     /// Runs each test on a thread of its own, so a test that ends the application leaves no quit
-    /// message behind, and starts the program from an empty registry key.
+    /// message behind and one that blocks in a modal loop fails, and starts the program from an
+    /// empty registry key.
     /// </summary>
     static class Ui
     {
@@ -32,8 +33,11 @@ namespace dorsaTor.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromSeconds(60))) {
+                throw new TimeoutException("UI thread blocked");
+            }
             if (failure != null) {
                 throw new Exception("UI thread failed", failure);
             }
