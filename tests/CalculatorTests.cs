@@ -7,9 +7,11 @@ namespace dorsaTor.Tests
 {
     public class CalculatorTests
     {
-        static Form_Main Calculate(string typed)
+        /// <summary>
+        /// Types the address into the IP box and presses Calculate.
+        /// </summary>
+        static Form_Main Calculate(Form_Main main, string typed)
         {
-            Form_Main main = Ui.StartAgreed();
             Ui.Find<TextBox>(main, "ip_textBox_ip").Text = typed;
             Ui.Find<Button>(main, "ip_button_calculate").PerformClick();
             return main;
@@ -24,7 +26,7 @@ namespace dorsaTor.Tests
         public void CalculatesTypedAddressWithBits()
         {
             Ui.Run(() => {
-                Form_Main main = Calculate("192.168.1.10/26");
+                Form_Main main = Calculate(Ui.StartAgreed(), "192.168.1.10/26");
                 Assert.Equal("192.168.1.10", Box(main, "ip_textBox_ip"));
                 Assert.Equal("26", Box(main, "ip_comboBox_maskbits"));
                 Assert.Equal("255.255.255.192", Box(main, "ip_comboBox_subnetmask"));
@@ -44,7 +46,7 @@ namespace dorsaTor.Tests
         public void JoinedHexKeepsTwoDigitsAnOctet()
         {
             Ui.Run(() => {
-                Form_Main main = Calculate("10.0.0.1");
+                Form_Main main = Calculate(Ui.StartAgreed(), "10.0.0.1");
                 Assert.Equal("0A000001", Box(main, "ip_textBox_hexip2"));
                 Assert.Equal("167772161", Box(main, "ip_textBox_decip"));
             });
@@ -54,7 +56,7 @@ namespace dorsaTor.Tests
         public void InputIsCleanedAndBoxBlinksRed()
         {
             Ui.Run(() => {
-                Form_Main main = Calculate("x10.300.5/40");
+                Form_Main main = Calculate(Ui.StartAgreed(), "x10.300.5/40");
                 TextBox ip = Ui.Find<TextBox>(main, "ip_textBox_ip");
                 Assert.Equal("10.255.5.0", ip.Text);
                 Assert.Equal("30", Box(main, "ip_comboBox_maskbits"));
@@ -65,8 +67,7 @@ namespace dorsaTor.Tests
                 }
                 Assert.Equal(SystemColors.Window, ip.BackColor);
 
-                ip.Text = "10.0.0.1/0";
-                Ui.Find<Button>(main, "ip_button_calculate").PerformClick();
+                Calculate(main, "10.0.0.1/0");
                 Assert.Equal("1", Box(main, "ip_comboBox_maskbits"));
             });
         }
@@ -75,7 +76,7 @@ namespace dorsaTor.Tests
         public void MaskBitsAndSubnetMaskFollowEachOther()
         {
             Ui.Run(() => {
-                Form_Main main = Calculate("10.0.0.1");
+                Form_Main main = Calculate(Ui.StartAgreed(), "10.0.0.1");
                 Ui.Find<ComboBox>(main, "ip_comboBox_maskbits").SelectedItem = "20";
                 Assert.Equal("255.255.240.0", Box(main, "ip_comboBox_subnetmask"));
                 Assert.Equal("10.0.15.255", Box(main, "ip_textBox_subbrd"));
@@ -89,19 +90,17 @@ namespace dorsaTor.Tests
         public void ClassRulesAndHostRange()
         {
             Ui.Run(() => {
-                Form_Main main = Calculate("10.1.2.3/10");
+                Form_Main main = Calculate(Ui.StartAgreed(), "10.1.2.3/10");
                 Assert.Equal("Class A", Box(main, "ip_textBox_netclass"));
                 Assert.Equal("Class A", Box(main, "ip_textBox_subnetted"));
                 Assert.Equal("4", Box(main, "ip_textBox_subnets"));
 
-                Ui.Find<TextBox>(main, "ip_textBox_ip").Text = "172.16.5.4/12";
-                Ui.Find<Button>(main, "ip_button_calculate").PerformClick();
+                Calculate(main, "172.16.5.4/12");
                 Assert.Equal("Class B", Box(main, "ip_textBox_netclass"));
                 Assert.Equal("Supernetted", Box(main, "ip_textBox_subnetted"));
                 Assert.Equal("1", Box(main, "ip_textBox_subnets"));
 
-                Ui.Find<TextBox>(main, "ip_textBox_ip").Text = "192.168.1.0/24";
-                Ui.Find<Button>(main, "ip_button_calculate").PerformClick();
+                Calculate(main, "192.168.1.0/24");
                 TextBox status = Ui.Find<TextBox>(main, "ip_textBox_ipstatus");
                 Assert.Equal("NOK (IP is out of host range)", status.Text);
                 Assert.Equal(Color.Red, status.BackColor);
