@@ -108,6 +108,7 @@ namespace dorsaTor {
                     }
                 }
                 while (count > 0);
+                response.Close();
                 if (sb.ToString().Contains("null_answer")) {
                     sb.Clear();
                 }
@@ -116,7 +117,7 @@ namespace dorsaTor {
             }
             catch (WebException webe)
             {
-                MessageBox.Show("System returned following error:\n\"" + webe.Message +  "\"\n\nYou can check your internet connection.\nIf you are behind proxy make sure IE proxy is configured correctly.", "Unable to contact update server", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Form.ActiveForm, "System returned following error:\n\"" + webe.Message +  "\"\n\nYou can check your internet connection.\nIf you are behind proxy make sure IE proxy is configured correctly.", "Unable to contact update server", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             answer = sb.ToString();
             return answer;

@@ -21,10 +21,10 @@ namespace dorsaTor {
             ClassSysTools systools_object = new ClassSysTools();
             string answer = systools_object.check_for_updates();
             if (answer.Length > 0) {
-                MessageBox.Show("A newer version is available: " + answer + "\nDownload it from " + Form_Main.app_http_dl_link, "Check for updates");
+                MessageBox.Show(this, "A newer version is available: " + answer + "\nDownload it from " + Form_Main.app_http_dl_link, "Check for updates");
             }
             else {
-                MessageBox.Show("No newer version was found.", "Check for updates");
+                MessageBox.Show(this, "No newer version was found.", "Check for updates");
             }
         }
 

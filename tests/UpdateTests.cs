@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace dorsaTor.Tests
@@ -33,22 +36,40 @@ namespace dorsaTor.Tests
         }
 
         /// <summary>
-        /// Points the default proxy at the stand-in, as http_proxy does for the program.
+        /// Points the default proxy at the stand-in, as http_proxy does for the program, and asks
+        /// it the given number of times with About open; then presses About's "Check for updates"
+        /// once, whose message box must be owned by the About window.
         /// </summary>
-        static string CheckAgainst(int server_version)
+        static string[] CheckAgainst(int server_version, int times)
         {
             int port;
             using (Process server = StartServer(server_version, out port)) {
                 IWebProxy default_proxy = WebRequest.DefaultWebProxy;
                 try {
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-                    string answer = null;
+                    List<string> answers = new List<string>();
+                    Form box_owner = null;
                     Ui.Run(() => {
-                        using (Ui.AnswerMessageBoxes()) {
-                            answer = new ClassSysTools().check_for_updates();
+                        Form_Main main = Ui.StartAgreed();
+                        Ui.Find<Button>(main, "button_about").PerformClick();
+                        FormAbout about = (FormAbout)main.OwnedForms[0];
+                        for (int i = 0; i < times; i++) {
+                            answers.Add(new ClassSysTools().check_for_updates());
                         }
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                        timer.Interval = 100;
+                        timer.Tick += delegate {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray()) {
+                                box_owner = box.Owner;
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        Ui.Find<Button>(about, "button_update").PerformClick();
+                        timer.Dispose();
+                        Assert.Same(about, box_owner);
                     });
-                    return answer;
+                    return answers.ToArray();
                 } finally {
                     WebRequest.DefaultWebProxy = default_proxy;
                     server.Kill();
@@ -59,8 +80,8 @@ namespace dorsaTor.Tests
         [Fact]
         public void UpdateCheckGivesNewerVersionOrNothing()
         {
-            Assert.Equal("12", CheckAgainst(12));
-            Assert.Equal("", CheckAgainst(11));
+            Assert.Equal(new string[3] { "12", "12", "12" }, CheckAgainst(12, 3));
+            Assert.Equal(new string[1] { "" }, CheckAgainst(11, 1));
         }
     }
 }
