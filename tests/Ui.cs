@@ -44,15 +44,17 @@ namespace dorsaTor.Tests
         }
 
         /// <summary>
-        /// Closes each message box as soon as it opens, since MessageBox.Show blocks until closed.
+        /// Closes each message box as soon as it opens, since MessageBox.Show blocks until closed,
+        /// and hands it to seen first when given.
         /// </summary>
-        public static System.Windows.Forms.Timer AnswerMessageBoxes()
+        public static System.Windows.Forms.Timer AnswerMessageBoxes(Action<Form> seen = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) {
                     if (form.GetType().Name == "MessageBoxForm") {
+                        seen?.Invoke(form);
                         form.Close();
                     }
                 }

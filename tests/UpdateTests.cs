@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -53,20 +52,12 @@ namespace dorsaTor.Tests
                         Form_Main main = Ui.StartAgreed();
                         Ui.Find<Button>(main, "button_about").PerformClick();
                         FormAbout about = (FormAbout)main.OwnedForms[0];
-                        for (int i = 0; i < times; i++) {
-                            answers.Add(new ClassSysTools().check_for_updates());
-                        }
-                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                        timer.Interval = 100;
-                        timer.Tick += delegate {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray()) {
-                                box_owner = box.Owner;
-                                box.Close();
+                        using (Ui.AnswerMessageBoxes(box => box_owner = box.Owner)) {
+                            for (int i = 0; i < times; i++) {
+                                answers.Add(new ClassSysTools().check_for_updates());
                             }
-                        };
-                        timer.Start();
-                        Ui.Find<Button>(about, "button_update").PerformClick();
-                        timer.Dispose();
+                            Ui.Find<Button>(about, "button_update").PerformClick();
+                        }
                         Assert.Same(about, box_owner);
                     });
                     return answers.ToArray();
