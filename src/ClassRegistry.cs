@@ -15,7 +15,7 @@ namespace dorsaTor {
 
         public ClassRegistry()
         {
-            Registry.CurrentUser.CreateSubKey(subkey);
+            Registry.CurrentUser.CreateSubKey(subkey).Close();
         }
         ~ClassRegistry()
         {

@@ -205,6 +205,9 @@ namespace dorsaTor {
             ip_textBox_decip.Text = Convert.ToString(Convert.ToInt64(ours_binary_ip, 2));
 
             //netclass computer
+            ip_textBox_netclass.Text = "";
+            ip_textBox_subnetted.Text = "";
+            ip_textBox_subnets.Text = "";
             if (ours_binary_ip.Substring(0, 1) == "0") {
                 ip_textBox_netclass.Text = "Class A";
                 // A mask shorter than the class default counts as supernetted. The subnet count is
