@@ -247,7 +247,7 @@ namespace dorsaTor
 			}
 			temp = "";
 			string appendix = "";
-			string faken = "";
+			string leftover = "";
 			int byteindex = 0;
 			string prepend = "";
 			string hexstring = "";
@@ -257,10 +257,10 @@ namespace dorsaTor
 				// In the first character of each group of eight, byteindex is 0, so nothing is
 				// emitted yet and its bits wait in appendix.
 				prepend = temp.Substring(7-byteindex,byteindex);
-				faken = temp.Substring(0,7-byteindex);
+				leftover = temp.Substring(0,7-byteindex);
 				toconvert = prepend+appendix;
-				appendix = faken;
-				faken = "";
+				appendix = leftover;
+				leftover = "";
 				byteindex ++;
 				if(byteindex > 7)
 				{

@@ -53,10 +53,10 @@ namespace dorsaTor {
         /// Only the exact string "1" reads as true; "true", "2" or any other stored text reads as
         /// false.
         /// </summary>
-        public bool ReadBool(string value_name, bool value_dafault) {
+        public bool ReadBool(string value_name, bool value_default) {
             bool value;
             string valueStr;
-            if (value_dafault) {
+            if (value_default) {
                 valueStr = "1";
             } else {
                 valueStr = "0";

@@ -609,7 +609,7 @@ namespace dorsaTor {
             this.Name = "Form_Main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "dorsaTor: the smarter IP calculator";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.IPCalcForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Main_FormClosing);
             this.ip_groupBox_ipinfo.ResumeLayout(false);
             this.ip_groupBox_ipinfo.PerformLayout();
             this.ip_groupBox_net.ResumeLayout(false);

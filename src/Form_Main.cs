@@ -19,10 +19,10 @@ namespace dorsaTor {
             // A failed check disables this form and shows the license form owned by it; nothing in
             // this class re-enables it.
             if (systools_check.license_check() == false) {
-                FormLicense license_form3 = new FormLicense();
-                license_form3.Owner = this;
+                FormLicense license_form = new FormLicense();
+                license_form.Owner = this;
                 this.Enabled = false;
-                license_form3.Show();
+                license_form.Show();
             }
             //register context menu for textboxes
             ClassContextMenu_textBox contextmenu_class = new ClassContextMenu_textBox();
@@ -96,7 +96,7 @@ namespace dorsaTor {
         /// Last input is saved only when "ipcalc_save" is already 1; this class reads that key but
         /// never writes it.
         /// </summary>
-        private void IPCalcForm_FormClosing(Object sender, FormClosingEventArgs e) {
+        private void Form_Main_FormClosing(Object sender, FormClosingEventArgs e) {
             //save the values
             ClassRegistry registry_checker = new ClassRegistry();
             ClassAlphanumTools alpha_tools_object = new ClassAlphanumTools();
@@ -160,10 +160,10 @@ namespace dorsaTor {
             temp_ip = ip_tools_object.binary_to_ip(ip_tools_object.ip_getnetwork(ours_binary_ip, mask_no));
             ip_textBox_subaddr.Text = temp_ip;
             //host IP number getter
-            Int64 host_no2 = ip_tools_object.ip_gethosts_no(mask_no);
-            ip_textBox_hosts_no.Text = Convert.ToString(host_no2);
+            Int64 host_no = ip_tools_object.ip_gethosts_no(mask_no);
+            ip_textBox_hosts_no.Text = Convert.ToString(host_no);
             //host IP range getter
-            if (host_no2 > 0) {
+            if (host_no > 0) {
                 ip_textBox_subran.Text = ip_tools_object.ip_gethosts(ours_binary_ip, mask_no);
             }
             else {
