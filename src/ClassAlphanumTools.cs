@@ -141,7 +141,7 @@ namespace dorsaTor
 			{
 				// A space also ends a byte, so the one-digit bytes written by ascii7bit_to_hex7bit
 				// read back correctly.
-				if(input[i] != " ".ToCharArray()[0] && hexby.Length <2)
+				if(input[i] != ' ' && hexby.Length <2)
 				{
 					hexby = hexby + input[i];
 				}

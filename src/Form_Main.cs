@@ -9,7 +9,6 @@ namespace dorsaTor {
 
             //first, we need to verify the registry
             ClassRegistry registry_checker = new ClassRegistry();
-            ClassAlphanumTools alpha_tools_object = new ClassAlphanumTools();
             registry_checker.Check_config_version();
             registry_checker.Update_App_version(app_version_num);
             ClassSysTools systools_check = new ClassSysTools();
@@ -99,7 +98,6 @@ namespace dorsaTor {
         private void Form_Main_FormClosing(Object sender, FormClosingEventArgs e) {
             //save the values
             ClassRegistry registry_checker = new ClassRegistry();
-            ClassAlphanumTools alpha_tools_object = new ClassAlphanumTools();
             if (registry_checker.ReadInteger("ipcalc_save", "0") == 1) {
                 registry_checker.Write("ipcalc_ipvalue", ip_textBox_ip.Text);
                 // Saved as SelectedIndex to match the index read back at startup.
