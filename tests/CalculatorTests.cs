@@ -10,7 +10,7 @@ namespace dorsaTor.Tests
         /// <summary>
         /// Types the address into the IP box and presses Calculate.
         /// </summary>
-        static Form_Main Calculate(Form_Main main, string typed)
+        internal static Form_Main Calculate(Form_Main main, string typed)
         {
             Ui.Find<TextBox>(main, "ip_textBox_ip").Text = typed;
             Ui.Find<Button>(main, "ip_button_calculate").PerformClick();

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace dorsaTor.Tests
@@ -58,9 +57,8 @@ namespace dorsaTor.Tests
         {
             Ui.Run(() => {
                 Form_Main main = Ui.StartAgreed();
-                Registry.SetValue(@"HKEY_CURRENT_USER\Software\EvviRel\dorsaTor", "ipcalc_save", "1");
-                Ui.Find<TextBox>(main, "ip_textBox_ip").Text = "172.16.5.4/20";
-                Ui.Find<Button>(main, "ip_button_calculate").PerformClick();
+                new ClassRegistry().Write("ipcalc_save", "1");
+                CalculatorTests.Calculate(main, "172.16.5.4/20");
                 main.Close();
                 Assert.Equal("172.16.5.4", Ui.Value("ipcalc_ipvalue"));
                 Assert.Equal("19", Ui.Value("ipcalc_maskvalue"));
